@@ -162,5 +162,16 @@ namespace BelsaZa {
         [DispId(40)]
         [return: MarshalAs(UnmanagedType.BStr)]
         public virtual extern string GetDeviceList();
+        public virtual extern event _IFPAPICtrlEvents_FingerPrintStateEventHandler FingerPrintState;
+        public virtual extern event _IFPAPICtrlEvents_FeatureCallbackEventHandler FeatureCallback;
+        public virtual extern event _IFPAPICtrlEvents_TemplateCallbackEventHandler TemplateCallback;
+        public virtual extern event _IFPAPICtrlEvents_FingerPrintStateOfBae64EventHandler FingerPrintStateOfBae64;
+        public virtual extern event _IFPAPICtrlEvents_FeatureCallbackOfBae64EventHandler FeatureCallbackOfBae64;
+        public virtual extern event _IFPAPICtrlEvents_TemplateCallbackOfBae64EventHandler TemplateCallbackOfBae64;
+        public virtual extern event _IFPAPICtrlEvents_TemplateComboCallBackEventHandler TemplateComboCallBack;
+        public virtual extern event _IFPAPICtrlEvents_FingerPrintStateOfHexEventHandler FingerPrintStateOfHex;
+        public virtual extern event _IFPAPICtrlEvents_FeatureCallbackOfHexEventHandler FeatureCallbackOfHex;
+        public virtual extern event _IFPAPICtrlEvents_TemplateCallbackOfHexEventHandler TemplateCallbackOfHex;
+        public virtual extern event _IFPAPICtrlEvents_OnImageErrorEventHandler OnImageError;
     }
 }

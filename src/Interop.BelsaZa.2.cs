@@ -25,7 +25,7 @@ namespace BelsaZa
         [DispId(6), MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)]
         void TemplateCallbackOfBae64([In, MarshalAs(UnmanagedType.BStr)] string featureDataBuf, [In] short featureSize, [In] short pressTimes, [In] short featureNum, [In] short gType);
         [DispId(7), MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)]
-        void TemplateComboCallBack(out byte featureDateBuf, out int Combo, [In] short featureSize, [In] short pressTimes, [In] short featureNum, [In] short gType);
+        void TemplateComboCallBack(ref byte featureDateBuf, ref int Combo, [In] short featureSize, [In] short pressTimes, [In] short featureNum, [In] short gType);
         [DispId(8), MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)]
         void FingerPrintStateOfHex([In, MarshalAs(UnmanagedType.BStr)] string imgDataBuf, [In] uint imgDataBufLen, [In] short imgWidth, [In] short imgHeight, short nowStep, short nowState);
         [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime), DispId(9)]
@@ -34,6 +34,26 @@ namespace BelsaZa
         void TemplateCallbackOfHex([In, MarshalAs(UnmanagedType.BStr)] string TemplateDataBuf, [In] short TemplateSize, [In] short pressTimes, [In] short featureNum, [In] short gType);
         [DispId(11), MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)]
         void OnImageError([In] ref byte StrErrorMessage, [In] uint ErrorCode);
+    }
+
+    /// <summary>
+    /// The events a caller subscribes to with +=; on the first subscription the runtime creates
+    /// the provider named here, which advises a sink on the control's connection point.
+    /// </summary>
+    [ComEventInterface(typeof(_IFPAPICtrlEvents), typeof(_IFPAPICtrlEvents_EventProvider)), ComVisible(false)]
+    public interface _IFPAPICtrlEvents_Event
+    {
+        event _IFPAPICtrlEvents_FingerPrintStateEventHandler FingerPrintState;
+        event _IFPAPICtrlEvents_FeatureCallbackEventHandler FeatureCallback;
+        event _IFPAPICtrlEvents_TemplateCallbackEventHandler TemplateCallback;
+        event _IFPAPICtrlEvents_FingerPrintStateOfBae64EventHandler FingerPrintStateOfBae64;
+        event _IFPAPICtrlEvents_FeatureCallbackOfBae64EventHandler FeatureCallbackOfBae64;
+        event _IFPAPICtrlEvents_TemplateCallbackOfBae64EventHandler TemplateCallbackOfBae64;
+        event _IFPAPICtrlEvents_TemplateComboCallBackEventHandler TemplateComboCallBack;
+        event _IFPAPICtrlEvents_FingerPrintStateOfHexEventHandler FingerPrintStateOfHex;
+        event _IFPAPICtrlEvents_FeatureCallbackOfHexEventHandler FeatureCallbackOfHex;
+        event _IFPAPICtrlEvents_TemplateCallbackOfHexEventHandler TemplateCallbackOfHex;
+        event _IFPAPICtrlEvents_OnImageErrorEventHandler OnImageError;
     }
 
     [Serializable, ComVisible(false)]

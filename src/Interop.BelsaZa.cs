@@ -1066,6 +1066,103 @@ namespace BelsaZa
             this.m_ConnectionPointContainer = ((System.Runtime.InteropServices.ComTypes.IConnectionPointContainer)(objInterface));
         }
         
+        event _IFPAPICtrlEvents_FingerPrintStateEventHandler _IFPAPICtrlEvents_Event.FingerPrintState
+        {
+            add { this.add_FingerPrintState(value); }
+            remove { this.remove_FingerPrintState(value); }
+        }
+        
+        event _IFPAPICtrlEvents_FeatureCallbackEventHandler _IFPAPICtrlEvents_Event.FeatureCallback
+        {
+            add { this.add_FeatureCallback(value); }
+            remove { this.remove_FeatureCallback(value); }
+        }
+        
+        event _IFPAPICtrlEvents_TemplateCallbackEventHandler _IFPAPICtrlEvents_Event.TemplateCallback
+        {
+            add { this.add_TemplateCallback(value); }
+            remove { this.remove_TemplateCallback(value); }
+        }
+        
+        event _IFPAPICtrlEvents_FingerPrintStateOfBae64EventHandler _IFPAPICtrlEvents_Event.FingerPrintStateOfBae64
+        {
+            add { this.add_FingerPrintStateOfBae64(value); }
+            remove { this.remove_FingerPrintStateOfBae64(value); }
+        }
+        
+        event _IFPAPICtrlEvents_FeatureCallbackOfBae64EventHandler _IFPAPICtrlEvents_Event.FeatureCallbackOfBae64
+        {
+            add { this.add_FeatureCallbackOfBae64(value); }
+            remove { this.remove_FeatureCallbackOfBae64(value); }
+        }
+        
+        event _IFPAPICtrlEvents_TemplateCallbackOfBae64EventHandler _IFPAPICtrlEvents_Event.TemplateCallbackOfBae64
+        {
+            add { this.add_TemplateCallbackOfBae64(value); }
+            remove { this.remove_TemplateCallbackOfBae64(value); }
+        }
+        
+        event _IFPAPICtrlEvents_TemplateComboCallBackEventHandler _IFPAPICtrlEvents_Event.TemplateComboCallBack
+        {
+            add { this.add_TemplateComboCallBack(value); }
+            remove { this.remove_TemplateComboCallBack(value); }
+        }
+        
+        event _IFPAPICtrlEvents_FingerPrintStateOfHexEventHandler _IFPAPICtrlEvents_Event.FingerPrintStateOfHex
+        {
+            add { this.add_FingerPrintStateOfHex(value); }
+            remove { this.remove_FingerPrintStateOfHex(value); }
+        }
+        
+        event _IFPAPICtrlEvents_FeatureCallbackOfHexEventHandler _IFPAPICtrlEvents_Event.FeatureCallbackOfHex
+        {
+            add { this.add_FeatureCallbackOfHex(value); }
+            remove { this.remove_FeatureCallbackOfHex(value); }
+        }
+        
+        event _IFPAPICtrlEvents_TemplateCallbackOfHexEventHandler _IFPAPICtrlEvents_Event.TemplateCallbackOfHex
+        {
+            add { this.add_TemplateCallbackOfHex(value); }
+            remove { this.remove_TemplateCallbackOfHex(value); }
+        }
+        
+        event _IFPAPICtrlEvents_OnImageErrorEventHandler _IFPAPICtrlEvents_Event.OnImageError
+        {
+            add { this.add_OnImageError(value); }
+            remove { this.remove_OnImageError(value); }
+        }
+        
+        /// <summary>
+        /// Unadvises every sink still subscribed and releases the connection point, under the same
+        /// lock as add and remove. With nothing subscribed it does nothing.
+        /// </summary>
+        public void Finalize()
+        {
+            System.Threading.Monitor.Enter(this);
+            try
+            {
+                if ((this.m_ConnectionPoint != null))
+                {
+                    int count = this.m_aEventSinkHelpers.Count;
+                    int i = 0;
+                    for (
+                    ; (i < count); 
+                    i = (i + 1))
+                    {
+                        _IFPAPICtrlEvents_SinkHelper sh = ((_IFPAPICtrlEvents_SinkHelper)(this.m_aEventSinkHelpers[i]));
+                        this.m_ConnectionPoint.Unadvise(sh.m_dwCookie);
+                    }
+                    System.Runtime.InteropServices.Marshal.ReleaseComObject(this.m_ConnectionPoint);
+                    this.m_ConnectionPoint = null;
+                    this.m_aEventSinkHelpers = null;
+                }
+            }
+            finally
+            {
+                System.Threading.Monitor.Exit(this);
+            }
+        }
+        
         public void Dispose()
         {
             this.Finalize();
