@@ -9,7 +9,7 @@ namespace BelsaZa
     /// DispId, not by method name or position. Every DispId here must stay equal to the one in the
     /// control's type library, or events go to the wrong handler or are lost.
     /// </summary>
-    [ComImport, Guid("7BEA5C9C-EC92-4FD7-8DB0-F20780E8499C"), TypeLibType(0x1000), InterfaceType(2)]
+    [ComImport, Guid("7BEA5C9C-EC92-4FD7-8DB0-F20780E8499C"), TypeLibType(TypeLibTypeFlags.FDispatchable), InterfaceType(ComInterfaceType.InterfaceIsIDispatch)]
     public interface _IFPAPICtrlEvents
     {
         [DispId(1), MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)]
