@@ -91,32 +91,27 @@ namespace BelsaZa {
         string GetDeviceAID();
         [DispId(30)]
         short GetCurentFeatureNum();
-        /// <summary>
-        /// 0x1f is 31, which continues the decimal DispIds above; DispIds 31 to 39 are written in
-        /// hex here and must equal the class's decimal values 31 to 39.
-        /// </summary>
-        [DispId(0x1f)]
+        [DispId(31)]
         short VerifyWithHexString([MarshalAs(UnmanagedType.BStr)] string FeatureHex1, [MarshalAs(UnmanagedType.BStr)] string FeatureHex2);
-        [DispId(0x20)]
+        [DispId(32)]
         short VerifyWithHexOcxTemplate([MarshalAs(UnmanagedType.BStr)] string strHexTemp, [MarshalAs(UnmanagedType.BStr)] string strHexFeature);
-        [DispId(0x21)]
+        [DispId(33)]
         short InitVerify();
-        [DispId(0x22)]
+        [DispId(34)]
         short ParseOcxTemplate([In, MarshalAs(UnmanagedType.BStr)] string strHexTemp, [MarshalAs(UnmanagedType.BStr)] out string strFingerPos, [MarshalAs(UnmanagedType.BStr)] out string strOper, [MarshalAs(UnmanagedType.BStr)] out string strFingerData);
-        [DispId(0x23)]
+        [DispId(35)]
         void Open(int mode);
-        [DispId(0x24)]
+        [DispId(36)]
         void Close();
-        [DispId(0x25)]
+        [DispId(37)]
         void SetDataByIndex([In] int index, [In, MarshalAs(UnmanagedType.BStr)] string DataValue);
-        [DispId(0x26)]
+        [DispId(38)]
         [return: MarshalAs(UnmanagedType.BStr)]
         string GetDataByIndex([In] int index);
         /// <summary>
-        /// 0x27 is 39, just before GetDeviceList's DispId 40, and both ref strings can be rewritten
-        /// by the control.
+        /// Both ref strings can be rewritten by the control.
         /// </summary>
-        [DispId(0x27)]
+        [DispId(39)]
         void SelectDevice([MarshalAs(UnmanagedType.BStr)] ref string deviceName, [MarshalAs(UnmanagedType.BStr)] ref string ClassID, int mode);
         [DispId(40)]
         [return: MarshalAs(UnmanagedType.BStr)]
