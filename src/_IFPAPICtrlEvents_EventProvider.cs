@@ -49,7 +49,7 @@ namespace BelsaZa
         public int m_dwCookie;
         
         #region _IFPAPICtrlEvents Members
-        public void FingerPrintState(ref byte a, short b, short c, short d, short e)
+        public void FingerPrintState(ref byte imgDataBuf, short imgWidth, short imgHeight, short nowStep, short nowState)
         {
             // The field is read once into a local so the null test and the call use the same
             // delegate even if the field is reassigned in between. With no subscriber on this sink
@@ -60,61 +60,61 @@ namespace BelsaZa
             {
                 // The byte is passed on by reference, not as a value, so the handler sees the same
                 // location the call received.
-                handler(ref a, b, c, d, e);
+                handler(ref imgDataBuf, imgWidth, imgHeight, nowStep, nowState);
             }
         }
 
-        public void FeatureCallback(ref byte a, short b, short c, short d, short e)
+        public void FeatureCallback(ref byte featureDataBuf, short featureSize, short pressTimes, short featureNum, short gType)
         {
             _IFPAPICtrlEvents_FeatureCallbackEventHandler handler;
             handler = this.m_FeatureCallbackDelegate;
             if ((handler != null))
             {
-                handler(ref a, b, c, d, e);
+                handler(ref featureDataBuf, featureSize, pressTimes, featureNum, gType);
             }
         }
 
-        public void TemplateCallback(ref byte a, short b, short c, short d, short e)
+        public void TemplateCallback(ref byte featureDataBuf, short featureSize, short pressTimes, short featureNum, short gType)
         {
             _IFPAPICtrlEvents_TemplateCallbackEventHandler handler;
             handler = this.m_TemplateCallbackDelegate;
             if ((handler != null))
             {
-                handler(ref a, b, c, d, e);
+                handler(ref featureDataBuf, featureSize, pressTimes, featureNum, gType);
             }
         }
 
-        public void FingerPrintStateOfBae64(string a, uint b, short c, short d, short e, short f)
+        public void FingerPrintStateOfBae64(string imgDataBuf, uint imgDataBufLength, short imgWidth, short imgHeight, short nowStep, short nowState)
         {
             _IFPAPICtrlEvents_FingerPrintStateOfBae64EventHandler handler;
             handler = this.m_FingerPrintStateOfBae64Delegate;
             if ((handler != null))
             {
-                handler(a, b, c, d, e, f);
+                handler(imgDataBuf, imgDataBufLength, imgWidth, imgHeight, nowStep, nowState);
             }
         }
 
-        public void FeatureCallbackOfBae64(string a, short b, short c, short d, short e)
+        public void FeatureCallbackOfBae64(string featureDataBuf, short featureSize, short pressTimes, short featureNum, short gType)
         {
             _IFPAPICtrlEvents_FeatureCallbackOfBae64EventHandler handler;
             handler = this.m_FeatureCallbackOfBae64Delegate;
             if ((handler != null))
             {
-                handler(a, b, c, d, e);
+                handler(featureDataBuf, featureSize, pressTimes, featureNum, gType);
             }
         }
 
-        public void TemplateCallbackOfBae64(string a, short b, short c, short d, short e)
+        public void TemplateCallbackOfBae64(string featureDataBuf, short featureSize, short pressTimes, short featureNum, short gType)
         {
             _IFPAPICtrlEvents_TemplateCallbackOfBae64EventHandler handler;
             handler = this.m_TemplateCallbackOfBae64Delegate;
             if ((handler != null))
             {
-                handler(a, b, c, d, e);
+                handler(featureDataBuf, featureSize, pressTimes, featureNum, gType);
             }
         }
 
-        public void TemplateComboCallBack(ref byte a, ref int b, short c, short d, short e, short f)
+        public void TemplateComboCallBack(ref byte featureDateBuf, ref int Combo, short featureSize, short pressTimes, short featureNum, short gType)
         {
             _IFPAPICtrlEvents_TemplateComboCallBackEventHandler handler;
             handler = this.m_TemplateComboCallBackDelegate;
@@ -125,47 +125,47 @@ namespace BelsaZa
                 // cannot read the incoming values before assigning them, and it must assign both
                 // before returning. What it writes goes back to the caller through the same
                 // references.
-                handler(out a, out b, c, d, e, f);
+                handler(out featureDateBuf, out Combo, featureSize, pressTimes, featureNum, gType);
             }
         }
 
-        public void FingerPrintStateOfHex(string a, uint b, short c, short d, short e, short f)
+        public void FingerPrintStateOfHex(string imgDataBuf, uint imgDataBufLen, short imgWidth, short imgHeight, short nowStep, short nowState)
         {
             _IFPAPICtrlEvents_FingerPrintStateOfHexEventHandler handler;
             handler = this.m_FingerPrintStateOfHexDelegate;
             if ((handler != null))
             {
-                handler(a, b, c, d, e, f);
+                handler(imgDataBuf, imgDataBufLen, imgWidth, imgHeight, nowStep, nowState);
             }
         }
 
-        public void FeatureCallbackOfHex(string a, short b, short c, short d, short e)
+        public void FeatureCallbackOfHex(string featureDataBuf, short featureSize, short pressTimes, short featureNum, short gType)
         {
             _IFPAPICtrlEvents_FeatureCallbackOfHexEventHandler handler;
             handler = this.m_FeatureCallbackOfHexDelegate;
             if ((handler != null))
             {
-                handler(a, b, c, d, e);
+                handler(featureDataBuf, featureSize, pressTimes, featureNum, gType);
             }
         }
 
-        public void TemplateCallbackOfHex(string a, short b, short c, short d, short e)
+        public void TemplateCallbackOfHex(string TemplateDataBuf, short TemplateSize, short pressTimes, short featureNum, short gType)
         {
             _IFPAPICtrlEvents_TemplateCallbackOfHexEventHandler handler;
             handler = this.m_TemplateCallbackOfHexDelegate;
             if ((handler != null))
             {
-                handler(a, b, c, d, e);
+                handler(TemplateDataBuf, TemplateSize, pressTimes, featureNum, gType);
             }
         }
 
-        public void OnImageError(ref byte a, uint b)
+        public void OnImageError(ref byte StrErrorMessage, uint ErrorCode)
         {
             _IFPAPICtrlEvents_OnImageErrorEventHandler handler;
             handler = this.m_OnImageErrorDelegate;
             if ((handler != null))
             {
-                handler(ref a, b);
+                handler(ref StrErrorMessage, ErrorCode);
             }
         }
 
