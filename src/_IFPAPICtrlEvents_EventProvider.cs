@@ -246,7 +246,7 @@ namespace BelsaZa
             // list is not created, the connection point stays null so the next add tries again,
             // and the caller's finally block releases the lock.
             this.m_ConnectionPointContainer.FindConnectionPoint(ref tmpIID, out tmpConnectionPoint);
-            this.m_ConnectionPoint = ((System.Runtime.InteropServices.ComTypes.IConnectionPoint)(tmpConnectionPoint));
+            this.m_ConnectionPoint = tmpConnectionPoint;
             this.m_aEventSinkHelpers = new ArrayList();
         }
         
@@ -311,7 +311,7 @@ namespace BelsaZa
                             {
                                 // Delegate.Equals compares target and method, so a new delegate
                                 // built from the same method on the same object still matches.
-                                if ((sh.m_FingerPrintStateDelegate.Equals(eventHandler) == true))
+                                if ((sh.m_FingerPrintStateDelegate.Equals(eventHandler)))
                                 {
                                     // The entry leaves the list before Unadvise runs. If Unadvise
                                     // throws, the helper is already gone, the exception reaches
@@ -395,7 +395,7 @@ namespace BelsaZa
                             _IFPAPICtrlEvents_SinkHelper sh = ((_IFPAPICtrlEvents_SinkHelper)(this.m_aEventSinkHelpers[i]));
                             if ((sh.m_FeatureCallbackDelegate != null))
                             {
-                                if ((sh.m_FeatureCallbackDelegate.Equals(eventHandler) == true))
+                                if ((sh.m_FeatureCallbackDelegate.Equals(eventHandler)))
                                 {
                                     this.m_aEventSinkHelpers.RemoveAt(i);
                                     this.m_ConnectionPoint.Unadvise(sh.m_dwCookie);
@@ -466,7 +466,7 @@ namespace BelsaZa
                             _IFPAPICtrlEvents_SinkHelper sh = ((_IFPAPICtrlEvents_SinkHelper)(this.m_aEventSinkHelpers[i]));
                             if ((sh.m_TemplateCallbackDelegate != null))
                             {
-                                if ((sh.m_TemplateCallbackDelegate.Equals(eventHandler) == true))
+                                if ((sh.m_TemplateCallbackDelegate.Equals(eventHandler)))
                                 {
                                     this.m_aEventSinkHelpers.RemoveAt(i);
                                     this.m_ConnectionPoint.Unadvise(sh.m_dwCookie);
@@ -537,7 +537,7 @@ namespace BelsaZa
                             _IFPAPICtrlEvents_SinkHelper sh = ((_IFPAPICtrlEvents_SinkHelper)(this.m_aEventSinkHelpers[i]));
                             if ((sh.m_FingerPrintStateOfBae64Delegate != null))
                             {
-                                if ((sh.m_FingerPrintStateOfBae64Delegate.Equals(eventHandler) == true))
+                                if ((sh.m_FingerPrintStateOfBae64Delegate.Equals(eventHandler)))
                                 {
                                     this.m_aEventSinkHelpers.RemoveAt(i);
                                     this.m_ConnectionPoint.Unadvise(sh.m_dwCookie);
@@ -608,7 +608,7 @@ namespace BelsaZa
                             _IFPAPICtrlEvents_SinkHelper sh = ((_IFPAPICtrlEvents_SinkHelper)(this.m_aEventSinkHelpers[i]));
                             if ((sh.m_FeatureCallbackOfBae64Delegate != null))
                             {
-                                if ((sh.m_FeatureCallbackOfBae64Delegate.Equals(eventHandler) == true))
+                                if ((sh.m_FeatureCallbackOfBae64Delegate.Equals(eventHandler)))
                                 {
                                     this.m_aEventSinkHelpers.RemoveAt(i);
                                     this.m_ConnectionPoint.Unadvise(sh.m_dwCookie);
@@ -679,7 +679,7 @@ namespace BelsaZa
                             _IFPAPICtrlEvents_SinkHelper sh = ((_IFPAPICtrlEvents_SinkHelper)(this.m_aEventSinkHelpers[i]));
                             if ((sh.m_TemplateCallbackOfBae64Delegate != null))
                             {
-                                if ((sh.m_TemplateCallbackOfBae64Delegate.Equals(eventHandler) == true))
+                                if ((sh.m_TemplateCallbackOfBae64Delegate.Equals(eventHandler)))
                                 {
                                     this.m_aEventSinkHelpers.RemoveAt(i);
                                     this.m_ConnectionPoint.Unadvise(sh.m_dwCookie);
@@ -750,7 +750,7 @@ namespace BelsaZa
                             _IFPAPICtrlEvents_SinkHelper sh = ((_IFPAPICtrlEvents_SinkHelper)(this.m_aEventSinkHelpers[i]));
                             if ((sh.m_TemplateComboCallBackDelegate != null))
                             {
-                                if ((sh.m_TemplateComboCallBackDelegate.Equals(eventHandler) == true))
+                                if ((sh.m_TemplateComboCallBackDelegate.Equals(eventHandler)))
                                 {
                                     this.m_aEventSinkHelpers.RemoveAt(i);
                                     this.m_ConnectionPoint.Unadvise(sh.m_dwCookie);
@@ -821,7 +821,7 @@ namespace BelsaZa
                             _IFPAPICtrlEvents_SinkHelper sh = ((_IFPAPICtrlEvents_SinkHelper)(this.m_aEventSinkHelpers[i]));
                             if ((sh.m_FingerPrintStateOfHexDelegate != null))
                             {
-                                if ((sh.m_FingerPrintStateOfHexDelegate.Equals(eventHandler) == true))
+                                if ((sh.m_FingerPrintStateOfHexDelegate.Equals(eventHandler)))
                                 {
                                     this.m_aEventSinkHelpers.RemoveAt(i);
                                     this.m_ConnectionPoint.Unadvise(sh.m_dwCookie);
@@ -892,7 +892,7 @@ namespace BelsaZa
                             _IFPAPICtrlEvents_SinkHelper sh = ((_IFPAPICtrlEvents_SinkHelper)(this.m_aEventSinkHelpers[i]));
                             if ((sh.m_FeatureCallbackOfHexDelegate != null))
                             {
-                                if ((sh.m_FeatureCallbackOfHexDelegate.Equals(eventHandler) == true))
+                                if ((sh.m_FeatureCallbackOfHexDelegate.Equals(eventHandler)))
                                 {
                                     this.m_aEventSinkHelpers.RemoveAt(i);
                                     this.m_ConnectionPoint.Unadvise(sh.m_dwCookie);
@@ -963,7 +963,7 @@ namespace BelsaZa
                             _IFPAPICtrlEvents_SinkHelper sh = ((_IFPAPICtrlEvents_SinkHelper)(this.m_aEventSinkHelpers[i]));
                             if ((sh.m_TemplateCallbackOfHexDelegate != null))
                             {
-                                if ((sh.m_TemplateCallbackOfHexDelegate.Equals(eventHandler) == true))
+                                if ((sh.m_TemplateCallbackOfHexDelegate.Equals(eventHandler)))
                                 {
                                     this.m_aEventSinkHelpers.RemoveAt(i);
                                     this.m_ConnectionPoint.Unadvise(sh.m_dwCookie);
@@ -1033,7 +1033,7 @@ namespace BelsaZa
                             _IFPAPICtrlEvents_SinkHelper sh = ((_IFPAPICtrlEvents_SinkHelper)(this.m_aEventSinkHelpers[i]));
                             if ((sh.m_OnImageErrorDelegate != null))
                             {
-                                if ((sh.m_OnImageErrorDelegate.Equals(eventHandler) == true))
+                                if ((sh.m_OnImageErrorDelegate.Equals(eventHandler)))
                                 {
                                     this.m_aEventSinkHelpers.RemoveAt(i);
                                     this.m_ConnectionPoint.Unadvise(sh.m_dwCookie);
