@@ -270,12 +270,10 @@ namespace BelsaZa
                     this.Init();
                 }
                 _IFPAPICtrlEvents_SinkHelper sinkHelper = new _IFPAPICtrlEvents_SinkHelper();
-                int cookie = 0;
                 // If Advise throws, the sink is never stored and nothing has to be undone. Advise
                 // runs before the delegate is set, so an event delivered in between reaches a sink
                 // whose delegate is still null and is dropped.
-                this.m_ConnectionPoint.Advise(sinkHelper, out cookie);
-                sinkHelper.m_dwCookie = cookie;
+                this.m_ConnectionPoint.Advise(sinkHelper, out sinkHelper.m_dwCookie);
                 sinkHelper.m_FingerPrintStateDelegate = eventHandler;
                 // The list is what remove searches to find the sink and its cookie.
                 this.m_aEventSinkHelpers.Add(sinkHelper);
@@ -361,9 +359,7 @@ namespace BelsaZa
                     this.Init();
                 }
                 _IFPAPICtrlEvents_SinkHelper sinkHelper = new _IFPAPICtrlEvents_SinkHelper();
-                int cookie = 0;
-                this.m_ConnectionPoint.Advise(sinkHelper, out cookie);
-                sinkHelper.m_dwCookie = cookie;
+                this.m_ConnectionPoint.Advise(sinkHelper, out sinkHelper.m_dwCookie);
                 sinkHelper.m_FeatureCallbackDelegate = eventHandler;
                 this.m_aEventSinkHelpers.Add(sinkHelper);
             }
@@ -432,9 +428,7 @@ namespace BelsaZa
                     this.Init();
                 }
                 _IFPAPICtrlEvents_SinkHelper sinkHelper = new _IFPAPICtrlEvents_SinkHelper();
-                int cookie = 0;
-                this.m_ConnectionPoint.Advise(sinkHelper, out cookie);
-                sinkHelper.m_dwCookie = cookie;
+                this.m_ConnectionPoint.Advise(sinkHelper, out sinkHelper.m_dwCookie);
                 sinkHelper.m_TemplateCallbackDelegate = eventHandler;
                 this.m_aEventSinkHelpers.Add(sinkHelper);
             }
@@ -503,9 +497,7 @@ namespace BelsaZa
                     this.Init();
                 }
                 _IFPAPICtrlEvents_SinkHelper sinkHelper = new _IFPAPICtrlEvents_SinkHelper();
-                int cookie = 0;
-                this.m_ConnectionPoint.Advise(sinkHelper, out cookie);
-                sinkHelper.m_dwCookie = cookie;
+                this.m_ConnectionPoint.Advise(sinkHelper, out sinkHelper.m_dwCookie);
                 sinkHelper.m_FingerPrintStateOfBae64Delegate = eventHandler;
                 this.m_aEventSinkHelpers.Add(sinkHelper);
             }
@@ -574,9 +566,7 @@ namespace BelsaZa
                     this.Init();
                 }
                 _IFPAPICtrlEvents_SinkHelper sinkHelper = new _IFPAPICtrlEvents_SinkHelper();
-                int cookie = 0;
-                this.m_ConnectionPoint.Advise(sinkHelper, out cookie);
-                sinkHelper.m_dwCookie = cookie;
+                this.m_ConnectionPoint.Advise(sinkHelper, out sinkHelper.m_dwCookie);
                 sinkHelper.m_FeatureCallbackOfBae64Delegate = eventHandler;
                 this.m_aEventSinkHelpers.Add(sinkHelper);
             }
@@ -645,9 +635,7 @@ namespace BelsaZa
                     this.Init();
                 }
                 _IFPAPICtrlEvents_SinkHelper sinkHelper = new _IFPAPICtrlEvents_SinkHelper();
-                int cookie = 0;
-                this.m_ConnectionPoint.Advise(sinkHelper, out cookie);
-                sinkHelper.m_dwCookie = cookie;
+                this.m_ConnectionPoint.Advise(sinkHelper, out sinkHelper.m_dwCookie);
                 sinkHelper.m_TemplateCallbackOfBae64Delegate = eventHandler;
                 this.m_aEventSinkHelpers.Add(sinkHelper);
             }
@@ -716,9 +704,7 @@ namespace BelsaZa
                     this.Init();
                 }
                 _IFPAPICtrlEvents_SinkHelper sinkHelper = new _IFPAPICtrlEvents_SinkHelper();
-                int cookie = 0;
-                this.m_ConnectionPoint.Advise(sinkHelper, out cookie);
-                sinkHelper.m_dwCookie = cookie;
+                this.m_ConnectionPoint.Advise(sinkHelper, out sinkHelper.m_dwCookie);
                 sinkHelper.m_TemplateComboCallBackDelegate = eventHandler;
                 this.m_aEventSinkHelpers.Add(sinkHelper);
             }
@@ -787,9 +773,7 @@ namespace BelsaZa
                     this.Init();
                 }
                 _IFPAPICtrlEvents_SinkHelper sinkHelper = new _IFPAPICtrlEvents_SinkHelper();
-                int cookie = 0;
-                this.m_ConnectionPoint.Advise(sinkHelper, out cookie);
-                sinkHelper.m_dwCookie = cookie;
+                this.m_ConnectionPoint.Advise(sinkHelper, out sinkHelper.m_dwCookie);
                 sinkHelper.m_FingerPrintStateOfHexDelegate = eventHandler;
                 this.m_aEventSinkHelpers.Add(sinkHelper);
             }
@@ -858,9 +842,7 @@ namespace BelsaZa
                     this.Init();
                 }
                 _IFPAPICtrlEvents_SinkHelper sinkHelper = new _IFPAPICtrlEvents_SinkHelper();
-                int cookie = 0;
-                this.m_ConnectionPoint.Advise(sinkHelper, out cookie);
-                sinkHelper.m_dwCookie = cookie;
+                this.m_ConnectionPoint.Advise(sinkHelper, out sinkHelper.m_dwCookie);
                 sinkHelper.m_FeatureCallbackOfHexDelegate = eventHandler;
                 this.m_aEventSinkHelpers.Add(sinkHelper);
             }
@@ -929,9 +911,7 @@ namespace BelsaZa
                     this.Init();
                 }
                 _IFPAPICtrlEvents_SinkHelper sinkHelper = new _IFPAPICtrlEvents_SinkHelper();
-                int cookie = 0;
-                this.m_ConnectionPoint.Advise(sinkHelper, out cookie);
-                sinkHelper.m_dwCookie = cookie;
+                this.m_ConnectionPoint.Advise(sinkHelper, out sinkHelper.m_dwCookie);
                 sinkHelper.m_TemplateCallbackOfHexDelegate = eventHandler;
                 this.m_aEventSinkHelpers.Add(sinkHelper);
             }
@@ -999,9 +979,7 @@ namespace BelsaZa
                     this.Init();
                 }
                 _IFPAPICtrlEvents_SinkHelper sinkHelper = new _IFPAPICtrlEvents_SinkHelper();
-                int cookie = 0;
-                this.m_ConnectionPoint.Advise(sinkHelper, out cookie);
-                sinkHelper.m_dwCookie = cookie;
+                this.m_ConnectionPoint.Advise(sinkHelper, out sinkHelper.m_dwCookie);
                 sinkHelper.m_OnImageErrorDelegate = eventHandler;
                 this.m_aEventSinkHelpers.Add(sinkHelper);
             }
